@@ -49,7 +49,7 @@ namespace IlloJuanModelReplacement
             var harmony = new Harmony("illojuansuitsdannio");
             harmony.PatchAll();
                    
-            base.Logger.LogInfo("Plugin illojuansuitsdannio is loaded!");
+            Logger.LogInfo("Plugin illojuansuitsdannio is loaded!");
         }
     }
 }
